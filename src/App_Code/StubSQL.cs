@@ -102,4 +102,19 @@ namespace webMant_GaleriaCEDI.wsSQL {
         [XmlSerializerFormat(SupportFaults = true)]
         string wmcorreoUsuarioSAP(string p_strUsuario);
     }
+    
+    [GeneratedCode("System.ServiceModel", "4.0.0.0")]
+    public partial class ServiceSoapClient : ClientBase<webMant_GaleriaCEDI.wsSQL.ServiceSoap> {
+        
+        public ServiceSoapClient() {
+        }
+        
+        public DataSet wmGetCEDI() {
+            return base.Channel.wmGetCEDI();
+        }
+        
+        public bool wmMantenimientoCEDI(int p_intPk, string p_strTitulo, string p_strDescripcion, int p_intStatus, string p_strUrl, string p_strImagen, string p_strTarget, string p_strThumbNail, int p_intModoAcceso) {
+            return base.Channel.wmMantenimientoCEDI(p_intPk, p_strTitulo, p_strDescripcion, p_intStatus, p_strUrl, p_strImagen, p_strTarget, p_strThumbNail, p_intModoAcceso);
+        }
+    }
 }

@@ -1,0 +1,56 @@
+using System.Diagnostics;
+
+namespace webCEDI.Tests;
+
+// Inicia el sitio con start.sh y lo detiene al final; la carpeta de SharePoint es temporal
+public sealed class SitioFixture : IDisposable
+{
+    public const string Url = "http://127.0.0.1:8080/webCEDI.aspx";
+    public string Raiz { get; }
+    public string SharePoint { get; } = Directory.CreateTempSubdirectory("cedi-sp").FullName;
+    public string Datos => Path.Combine(Raiz, "stubs", "App_Data", "CEDI.xml");
+    private readonly Process sitio;
+
+    // SitioFixture
+    public SitioFixture()
+    {
+        Raiz = AppContext.BaseDirectory;
+        while (!File.Exists(Path.Combine(Raiz, "start.sh")))
+        {
+            Raiz = Path.GetDirectoryName(Raiz);
+        } // while
+
+        var inicio = new ProcessStartInfo("bash", Path.Combine(Raiz, "start.sh"));
+        inicio.Environment["CEDI_SHAREPOINT"] = SharePoint;
+        sitio = Process.Start(inicio);
+
+        using var cliente = new HttpClient();
+        for (var limite = DateTime.Now.AddSeconds(120); ; Thread.Sleep(1000))
+        {
+            try
+            {
+                if (cliente.GetAsync(Url).Result.IsSuccessStatusCode) break;
+            } // try
+            catch (AggregateException) when (DateTime.Now < limite && !sitio.HasExited)
+            {
+            } // catch
+        } // for
+    } // SitioFixture
+
+    // Limpiar: la galería queda vacía
+    public void Limpiar()
+    {
+        File.Delete(Datos);
+    } // Limpiar
+
+    // Carrusel: el HTML publicado en la biblioteca spLib
+    public string Carrusel() => File.ReadAllText(Path.Combine(SharePoint, "Galeria CEDI", "carruselCEDI.html"));
+
+    // Dispose
+    public void Dispose()
+    {
+        sitio.Kill(true);
+        sitio.WaitForExit();
+        Directory.Delete(SharePoint, true);
+    } // Dispose
+}
