@@ -4,7 +4,7 @@
 set -e
 RAIZ="$(cd "$(dirname "$0")" && pwd)"
 export CEDI_SHAREPOINT="${CEDI_SHAREPOINT:-$RAIZ/stubs/App_Data/SharePoint}"
-mkdir -p "$RAIZ/src/bin" "$RAIZ/src/App_Data" "$RAIZ/stubs/App_Data" "$CEDI_SHAREPOINT"
+mkdir -p "$RAIZ/src/bin" "$RAIZ/stubs/App_Data"
 mcs -target:library -out:"$RAIZ/src/bin/Microsoft.SharePoint.Client.dll" "$RAIZ"/stubs/SharePoint/*.cs
 
 TEMPORAL="$(mktemp -d)" && chmod 755 "$TEMPORAL"

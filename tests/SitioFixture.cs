@@ -25,17 +25,27 @@ public sealed class SitioFixture : IDisposable
         sitio = Process.Start(inicio);
 
         using var cliente = new HttpClient();
-        for (var limite = DateTime.Now.AddSeconds(120); ; Thread.Sleep(1000))
+        for (var limite = DateTime.Now.AddSeconds(120); !Responde(cliente); Thread.Sleep(1000))
         {
-            try
+            if (DateTime.Now > limite || sitio.HasExited)
             {
-                if (cliente.GetAsync(Url).Result.IsSuccessStatusCode) break;
-            } // try
-            catch (AggregateException) when (DateTime.Now < limite && !sitio.HasExited)
-            {
-            } // catch
+                throw new TimeoutException("El sitio no respondió en " + Url);
+            } // if
         } // for
     } // SitioFixture
+
+    // Responde: la página contesta 200 (mientras mono arranca, nginx contesta 502)
+    private static bool Responde(HttpClient cliente)
+    {
+        try
+        {
+            return cliente.GetAsync(Url).Result.IsSuccessStatusCode;
+        } // try
+        catch (AggregateException)
+        {
+            return false;
+        } // catch
+    } // Responde
 
     // Limpiar: la galería queda vacía
     public void Limpiar()

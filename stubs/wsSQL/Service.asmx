@@ -93,7 +93,6 @@ public class Service : WebService
     // RutaDatos
     private string RutaDatos()
     {
-        Directory.CreateDirectory(Server.MapPath("~/App_Data"));
         return Server.MapPath("~/App_Data/CEDI.xml");
     } // RutaDatos
 }
