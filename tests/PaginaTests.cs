@@ -79,6 +79,25 @@ public class PaginaTests : IClassFixture<SitioFixture>
     }
 
     [Fact]
+    public async Task Insertar_SinPublicarElCarrusel_AvisaAunqueGuarda()
+    {
+        var strCarrusel = Path.Combine(sitio.SharePoint, "Galeria CEDI", "carruselCEDI.html");
+        File.Delete(strCarrusel);
+        Directory.CreateDirectory(strCarrusel);
+        try
+        {
+            await Insertar("Uno", "Primera", "uno.png");
+        } // try
+        finally
+        {
+            Directory.Delete(strCarrusel);
+        } // finally
+
+        Assert.Contains("No se puede actualizar el HTML", nav.Mensaje());
+        Assert.Contains("<TITULOCEDI>Uno</TITULOCEDI>", File.ReadAllText(sitio.Datos));
+    }
+
+    [Fact]
     public async Task Seleccionar_LlenaLosCampos()
     {
         await Insertar("Uno", "Primera", "uno.png");
@@ -140,6 +159,9 @@ public class PaginaTests : IClassFixture<SitioFixture>
         Assert.Equal(bytes, File.ReadAllBytes(Path.Combine(sitio.SharePoint, "Imagenes CEDI", "foto.png")));
         Assert.Equal("/Imagenes%20CEDI/foto.png", nav.Valor("txtImagen"));
         Assert.Equal("/Imagenes%20CEDI/_t/foto_png.jpg", nav.Valor("txtThumbnail"));
+
+        await nav.Enviar(("foto.jpeg", bytes), ("btnFileUploader", "Subir"));
+        Assert.Equal("/Imagenes%20CEDI/_t/foto_jpeg.jpg", nav.Valor("txtThumbnail"));
     }
 
     [Fact]

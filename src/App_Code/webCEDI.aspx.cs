@@ -197,10 +197,12 @@ namespace webMantenimiento
                 if (!nResultaod)
                 { throw new Exception(); }
 
-                ActualizarHTML();
+                if (ActualizarHTML())
+                {
+                    lblerror.Text = "| El registro '" + txtTitulo.Text + "' ha sido publicado exitosamente en la galería.";
+                    imgMsj.ImageUrl = "~/images/done_png.png";
+                } // if
 
-                lblerror.Text = "| El registro '" + txtTitulo.Text + "' ha sido publicado exitosamente en la galería.";
-                imgMsj.ImageUrl = "~/images/done_png.png";
                 pEstado.Visible = true;
                 CamposVacios();
                 OpcionGaleria();
@@ -236,10 +238,12 @@ namespace webMantenimiento
                 if (!nResultado)
                 { throw new Exception(); }
 
-                ActualizarHTML();
+                if (ActualizarHTML())
+                {
+                    lblerror.Text = "| El registro '" + txtTitulo.Text + "' ha sido modificado exitosamente en la galería.";
+                    imgMsj.ImageUrl = "~/images/done_png.png";
+                } // if
 
-                lblerror.Text = "| El registro '" + txtTitulo.Text + "' ha sido modificado exitosamente en la galería.";
-                imgMsj.ImageUrl = "~/images/done_png.png";
                 pEstado.Visible = true;
                 CamposVacios();
                 OpcionGaleria();
@@ -275,10 +279,12 @@ namespace webMantenimiento
                 if (!nResultado)
                 { throw new Exception(); }
 
-                ActualizarHTML();
+                if (ActualizarHTML())
+                {
+                    lblerror.Text = "| El registro '" + txtTitulo.Text + "' ha sido eliminado exitosamente de la galería.";
+                    imgMsj.ImageUrl = "~/images/done_png.png";
+                } // if
 
-                lblerror.Text = "| El registro '" + txtTitulo.Text + "' ha sido eliminado exitosamente de la galería.";
-                imgMsj.ImageUrl = "~/images/done_png.png";
                 pEstado.Visible = true;
                 CamposVacios();
                 OpcionGaleria();
@@ -296,7 +302,7 @@ namespace webMantenimiento
 
 
         // ActualizarHTML
-        protected void ActualizarHTML()
+        protected bool ActualizarHTML()
         {
             DataSet dsGaleria = new DataSet();
             StringBuilder sbCarrusel = new StringBuilder();
@@ -390,12 +396,15 @@ namespace webMantenimiento
                 {
                     throw new Exception();
                 } // if
+
+                return true;
             } // try
             catch
             {
                 lblerror.Text="| No se puede actualizar el HTML de galerías, verifique...";
                 imgMsj.ImageUrl = "~/images/warning_png.png";
                 pEstado.Visible = true;
+                return false;
             } // catch
 
         } // ActualizarHTML
@@ -551,8 +560,8 @@ namespace webMantenimiento
 
 
             //Sacando la información
-            nombreImagen = strFileName.Substring(0, strFileName.Length - 4);
-            extension = extension2.Substring(1, 3);
+            nombreImagen = Path.GetFileNameWithoutExtension(strFileName);
+            extension = extension2.TrimStart('.');
 
             //Colocando el url sacado al txt
             txtImagen.Text = "/Imagenes%20CEDI/" + strFileName;
