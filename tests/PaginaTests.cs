@@ -81,16 +81,15 @@ public class PaginaTests : IClassFixture<SitioFixture>
     [Fact]
     public async Task Insertar_SinPublicarElCarrusel_AvisaAunqueGuarda()
     {
-        var strCarrusel = Path.Combine(sitio.SharePoint, "Galeria CEDI", "carruselCEDI.html");
-        File.Delete(strCarrusel);
-        Directory.CreateDirectory(strCarrusel);
+        File.Delete(sitio.RutaCarrusel);
+        Directory.CreateDirectory(sitio.RutaCarrusel);
         try
         {
             await Insertar("Uno", "Primera", "uno.png");
         } // try
         finally
         {
-            Directory.Delete(strCarrusel);
+            Directory.Delete(sitio.RutaCarrusel);
         } // finally
 
         Assert.Contains("No se puede actualizar el HTML", nav.Mensaje());

@@ -53,8 +53,11 @@ public sealed class SitioFixture : IDisposable
         File.Delete(Datos);
     } // Limpiar
 
-    // Carrusel: el HTML publicado en la biblioteca spLib
-    public string Carrusel() => File.ReadAllText(Path.Combine(SharePoint, "Galeria CEDI", "carruselCEDI.html"));
+    // RutaCarrusel: el HTML publicado en la biblioteca spLib
+    public string RutaCarrusel => Path.Combine(SharePoint, "Galeria CEDI", "carruselCEDI.html");
+
+    // Carrusel
+    public string Carrusel() => File.ReadAllText(RutaCarrusel);
 
     // Dispose
     public void Dispose()
