@@ -187,14 +187,14 @@ namespace webMantenimiento
         // InsertarGaleria
         private void InsertarGaleria()
         {
-            bool nResultaod = false;
+            bool nResultado = false;
 
             try
             {
                 pEstado.Visible = false;
-                nResultaod = ws.wmMantenimientoCEDI(0, txtTitulo.Text, txtdescripcion.Text, 1, string.Empty, txtImagen.Text, string.Empty, txtThumbnail.Text, 0);
+                nResultado = ws.wmMantenimientoCEDI(0, txtTitulo.Text, txtdescripcion.Text, 1, string.Empty, txtImagen.Text, string.Empty, txtThumbnail.Text, 0);
 
-                if (!nResultaod)
+                if (!nResultado)
                 { throw new Exception(); }
 
                 if (ActualizarHTML())
@@ -568,9 +568,9 @@ namespace webMantenimiento
             txtThumbnail.Text = "/Imagenes%20CEDI/_t/" + nombreImagen + "_" + extension + ".jpg";
 
         } // try
-        catch (Exception a)
+        catch (Exception ex)
         {
-            lblerror.Text = a.Message;
+            lblerror.Text = ex.Message;
             imgMsj.ImageUrl = "~/images/warning_png.png";
             pEstado.Visible = true;
         } // catch
@@ -580,7 +580,7 @@ namespace webMantenimiento
         // Validador
         private bool Validador()
         {
-            bool strValidaresulado = true;
+            bool blnValidaResultado = true;
             bool hayError = false;
 
             if (dpdTitulo.SelectedIndex <= 0 && pTitulo.Visible == true)
@@ -625,14 +625,14 @@ namespace webMantenimiento
 
             if (hayError == true)
             {
-                strValidaresulado = false;
+                blnValidaResultado = false;
             } // if
             else
             {
-                strValidaresulado = true;
+                blnValidaResultado = true;
             } // else
 
-            return strValidaresulado ;
+            return blnValidaResultado ;
 
         } // Validador
 
