@@ -160,7 +160,7 @@ namespace webMantenimiento
                             txtImagen.Text = dsGaleria.Tables[0].Rows[i].ItemArray[5].ToString();//relative url de la imagen
                             txtThumbnail.Text = dsGaleria.Tables[0].Rows[i].ItemArray[7].ToString();//Relative url de la url de la miniatura
 
-                            if (strValor == dpdTitulo.SelectedValue.ToString())
+                            if (strValor == dpdTitulo.SelectedValue)
                             {
                                 break;
                             } // if
@@ -308,7 +308,6 @@ namespace webMantenimiento
             StringBuilder sbCarrusel = new StringBuilder();
 
             string strHTML = string.Empty;
-            string strValor = string.Empty;
             string strTitulo = string.Empty;
             string strDescripcion = string.Empty;
             string strImagen = string.Empty;
@@ -343,7 +342,6 @@ namespace webMantenimiento
 
                 for (int i = 0; i < dsGaleria.Tables[0].Rows.Count; i++)
                 {
-                    strValor = dsGaleria.Tables[0].Rows[i].ItemArray[0].ToString();//Pk    
                     strTitulo = dsGaleria.Tables[0].Rows[i].ItemArray[1].ToString();//Texto del título
                     strDescripcion = dsGaleria.Tables[0].Rows[i].ItemArray[2].ToString();//Texto de la descripcion
                     strImagen = dsGaleria.Tables[0].Rows[i].ItemArray[5].ToString();//relative url de la imagen
@@ -365,7 +363,6 @@ namespace webMantenimiento
 
                 for (int k = 0; k < dsGaleria.Tables[0].Rows.Count; k++)
                 {
-                    strValor = dsGaleria.Tables[0].Rows[k].ItemArray[0].ToString();//Pk    
                     strTitulo = dsGaleria.Tables[0].Rows[k].ItemArray[1].ToString();//Texto del título
                     strThumbNail = dsGaleria.Tables[0].Rows[k].ItemArray[7].ToString();//Relative url de la url de la miniatura
                     indice = k + 1; 
@@ -379,8 +376,7 @@ namespace webMantenimiento
                 sbCarrusel.Append(@"<script type=""text/javascript"" src=""engine1/wowslider.js""></script>"); sbCarrusel.Append("\r\n");
                 sbCarrusel.Append(@"<script type=""text/javascript"" src=""engine1/script.js""></script>"); sbCarrusel.Append("\r\n");
                 sbCarrusel.Append(@"</body>"); sbCarrusel.Append("\r\n");
-                sbCarrusel.Append(@"</html>"); sbCarrusel.Append("");
-                sbCarrusel.Append(@""); sbCarrusel.Append("");
+                sbCarrusel.Append(@"</html>");
 
                 StreamWriter objWriter = new StreamWriter(Server.MapPath(strHTML),false); 
                 objWriter.WriteLine(sbCarrusel.ToString());
